@@ -31,15 +31,13 @@ namespace UnityEngine
 			return copy;
 		}
 
+		/// <summary> Takes a copied prefab out of the scene. </summary>
 		public static void Destroy(Object obj)
 		{
-			GameObject go = obj as GameObject;
-			if (go == null) { ((Component)obj).gameObject.components.Remove((Component)obj); return; }
+			GameObject go = (GameObject)obj;
 			go.SetActive(false);
 			Engine.objects.Remove(go);
 		}
-
-		public override string ToString() { return name; }
 	}
 
 	public sealed class GameObject : Object
