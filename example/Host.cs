@@ -30,6 +30,7 @@ public static class Host
 		string error;
 		loaded = false;
 		try { error = Run(line.Trim()); }
+		catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException) { error = "numbers wanted: car X Y [ANGLE] [SPEED], frames N"; }
 		finally { Console.SetOut(console); }
 		string last = null;
 		int repeats = 0;
