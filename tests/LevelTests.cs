@@ -101,6 +101,7 @@ public class LevelTests : GameTest
 	public void EachLevelSpawnsItsRowsOncePerRun()
 	{
 		float[] firstWindow = { 5.5f, 4.5f, 40.5f, 130.5f, 20.5f, 40.5f, 60.5f };
+		float[] secondTrigger = { 80, 350, 190, 240, 380, 200, 130 };
 		for (int scene = 3; scene <= 9; scene++)
 		{
 			Play(scene);
@@ -113,6 +114,11 @@ public class LevelTests : GameTest
 			Assert.Equal(0, Clones("Coin5(Clone)"));
 			Do("car " + firstWindow[scene - 3] + " 0");
 			Assert.Equal(spawned, Clones("Coin5(Clone)"));
+			// A frame that jumps past both triggers spawns what passing them one by one spawns.
+			Do("car " + (secondTrigger[scene - 3] + 0.5f) + " 0");
+			int passedSlowly = Clones("Coin5(Clone)");
+			Do("click Pause", "click Retry", "car " + (secondTrigger[scene - 3] + 2) + " 0", "car " + (secondTrigger[scene - 3] + 3) + " 0");
+			Assert.Equal(passedSlowly, Clones("Coin5(Clone)"));
 		}
 		Do("car 330.5 0");
 		Assert.Equal(1, Clones("Fuel(Clone)"));

@@ -45,9 +45,9 @@ public class InstantiationScript : MonoBehaviour {
 	
 		if(Car.transform.position.x > 80)
 		{
-			// From here each wave needs the car inside a one-unit x window, here 80 to 81, on some
-			// frame.
-			if(Car.transform.position.x < 81 && total < 2) 
+			// From here each wave fires on the first frame with the car past its x, here 80, even a
+			// frame that jumps well past it.
+			if(total < 2) 
 			{
 				 total++;
 				// The row descends 0.5 per coin, from y 11.5 to y 7 across x 102 to 120.
@@ -69,7 +69,7 @@ public class InstantiationScript : MonoBehaviour {
 	
 		if(Car.transform.position.x > 200)
 		{
-			if(Car.transform.position.x < 201 && total < 3) 
+			if(total < 3) 
 			{
 				 total++;
 				// Four rows here: two stacked at y 8 and y 10 over x 230 to 248, 760 points in
@@ -105,7 +105,7 @@ public class InstantiationScript : MonoBehaviour {
 
 		if(Car.transform.position.x > 400)
 		{
-			if(Car.transform.position.x < 401 && total < 4) 
+			if(total < 4) 
 			{
 				 total++;
 				Instantiate(Coin5, new Vector3(450,4, 0), Quaternion.Euler(0,180,0));
@@ -124,7 +124,7 @@ public class InstantiationScript : MonoBehaviour {
 		}
 		if(Car.transform.position.x > 520)
 		{
-			if(Car.transform.position.x < 521 && total < 5) 
+			if(total < 5) 
 			{
 				 total++;
 				Instantiate(Coin5, new Vector3(558,11, 0), Quaternion.Euler(0,180,0));
@@ -136,7 +136,7 @@ public class InstantiationScript : MonoBehaviour {
 		}
 		if(Car.transform.position.x > 620)
 		{
-			if(Car.transform.position.x < 621 && total < 6) 
+			if(total < 6) 
 			{
 				 total++;
 				Instantiate(Coin5, new Vector3(654,3, 0), Quaternion.Euler(0,180,0));
@@ -148,7 +148,7 @@ public class InstantiationScript : MonoBehaviour {
 		}
 		if(Car.transform.position.x > 730)
 		{
-			if(Car.transform.position.x < 731 && total < 7) 
+			if(total < 7) 
 			{
 				 total++;
 				// Spawned only 2 units past the trigger, unlike earlier waves placed 20 or more
@@ -173,7 +173,7 @@ public class InstantiationScript : MonoBehaviour {
 		// alone.
 		if(Car.transform.position.x > 270)
 		{
-			if(Car.transform.position.x < 271 && VarFuel < 1) 
+			if(VarFuel < 1) 
 			{
 				 VarFuel++;
 				// Placed 30 units ahead of the trigger; the second pickup sits 50 ahead at x 600.
@@ -183,7 +183,7 @@ public class InstantiationScript : MonoBehaviour {
 
 		if(Car.transform.position.x > 550)
 		{
-			if(Car.transform.position.x < 551 && VarFuel < 2) 
+			if(VarFuel < 2) 
 			{
 				 VarFuel++;
 				Instantiate(fuelBonus, new Vector3(600,8, 0), Quaternion.Euler(0,180,0));

@@ -36,10 +36,9 @@ public static int VarFuel;
 	}
 	
 	void Update () {
-        // A trigger fires only if some frame lands x strictly inside its one-unit window, here
-        // between 4 and 5; a frame that jumps across the whole window skips this group, and total
-        // then stays too low for every later group to fire.
-        if (transform.position.x > 4){if (transform.position.x < 5 && total < 1){total++;
+        // A trigger fires on the first frame with x past its point, here 4, even a frame that
+        // jumps well past it; total then keeps it from firing again.
+        if (transform.position.x > 4){if (total < 1){total++;
         // Coins in a row sit 2 units apart in ascending value, for example 70, 72, 74, 76, 78, all
         // turned 180 degrees about Y.
         Instantiate(Coin5, new Vector3(70, 2, 0), Quaternion.Euler(0, 180, 0));
@@ -47,70 +46,70 @@ public static int VarFuel;
         Instantiate(Coin25, new Vector3(74, 2, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin50, new Vector3(76, 2, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin100, new Vector3(78, 2, 0), Quaternion.Euler(0, 180, 0));}}
-        if (transform.position.x > 350) { if (transform.position.x < 351 && total < 2) {total++;
+        if (transform.position.x > 350) { if (total < 2) {total++;
         Instantiate(Coin5, new Vector3(396, 8, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin10, new Vector3(398, 9, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin25, new Vector3(400, 10, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin50, new Vector3(402, 11, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin100, new Vector3(404, 12, 0), Quaternion.Euler(0, 180, 0));} }
-        if (transform.position.x > 470){ if (transform.position.x < 471 && total < 3) {total++;
+        if (transform.position.x > 470){ if (total < 3) {total++;
         Instantiate(Coin5, new Vector3(500, -5, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin10, new Vector3(502, -5, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin25, new Vector3(504, -5, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin50, new Vector3(506, -5, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin100, new Vector3(508, -5, 0), Quaternion.Euler(0, 180, 0));}}
-        if (transform.position.x > 670){ if (transform.position.x < 671 && total < 4) {total++;
+        if (transform.position.x > 670){ if (total < 4) {total++;
         Instantiate(Coin5, new Vector3(700, 3, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin10, new Vector3(702, 3, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin25, new Vector3(704, 3, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin50, new Vector3(706, 3, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin100, new Vector3(708, 3, 0), Quaternion.Euler(0, 180, 0));}}
-        if (transform.position.x > 860){ if (transform.position.x < 861 && total < 5) {total++;
+        if (transform.position.x > 860){ if (total < 5) {total++;
         Instantiate(Coin5, new Vector3(890, 3, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin10, new Vector3(892, 3, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin25, new Vector3(894, 3, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin50, new Vector3(896, 3, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin100, new Vector3(898, 3, 0), Quaternion.Euler(0, 180, 0));}}
-        if (transform.position.x > 1150) { if (transform.position.x < 1151 && total < 6) {total++;
+        if (transform.position.x > 1150) { if (total < 6) {total++;
         Instantiate(Coin5, new Vector3(1190, -4, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin10, new Vector3(1192, -4, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin25, new Vector3(1194, -4, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin50, new Vector3(1196, -4, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin100, new Vector3(1198, -4, 0), Quaternion.Euler(0, 180, 0));}}
-        if (transform.position.x >1350){ if (transform.position.x < 1351 && total < 7) {total++;
+        if (transform.position.x >1350){ if (total < 7) {total++;
         Instantiate(Coin5, new Vector3(1390, 20, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin10, new Vector3(1392, 20, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin25, new Vector3(1394, 20, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin50, new Vector3(1396, 20, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin100, new Vector3(1398, 20, 0), Quaternion.Euler(0, 180, 0));}}
-        if (transform.position.x > 1500) { if (transform.position.x < 1501 && total < 8) {total++;
+        if (transform.position.x > 1500) { if (total < 8) {total++;
         Instantiate(Coin5, new Vector3(1546, 26, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin10, new Vector3(1548, 26, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin25, new Vector3(1550, 26, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin50, new Vector3(1552, 26, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin100, new Vector3(1554, 26, 0), Quaternion.Euler(0, 180, 0));}}
-        if (transform.position.x > 1800){ if (transform.position.x < 1801 && total < 9) {total++;
+        if (transform.position.x > 1800){ if (total < 9) {total++;
         Instantiate(Coin5, new Vector3(1830, 36, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin10, new Vector3(1832, 36, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin25, new Vector3(1834, 36, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin50, new Vector3(1836, 36, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin100, new Vector3(1838, 36, 0), Quaternion.Euler(0, 180, 0));}}
-        // Fuel triggers are checked after coin triggers in the same frame, and their windows do
-        // not overlap any coin window in this level.
-        if (transform.position.x > 300){ if (transform.position.x < 301 && VarFuel < 1) {VarFuel++;
+        // Fuel triggers are checked after coin triggers in the same frame, and their points
+        // differ from every coin point in this level.
+        if (transform.position.x > 300){ if (VarFuel < 1) {VarFuel++;
               Instantiate(fuelBonus, new Vector3(340, 7, 0), Quaternion.Euler(0, 180, 0));}}
-         if (transform.position.x > 630){ if (transform.position.x < 631 && VarFuel < 2) {VarFuel++;
+         if (transform.position.x > 630){ if (VarFuel < 2) {VarFuel++;
               Instantiate(fuelBonus, new Vector3(660, 7, 0), Quaternion.Euler(0, 180, 0));}}
-        if (transform.position.x > 930){ if (transform.position.x < 931 && VarFuel < 3) {VarFuel++;
+        if (transform.position.x > 930){ if (VarFuel < 3) {VarFuel++;
               Instantiate(fuelBonus, new Vector3(970, 3, 0), Quaternion.Euler(0, 180, 0));}}
-                if (transform.position.x > 1260){ if (transform.position.x < 1261 && VarFuel < 4) {VarFuel++;
+                if (transform.position.x > 1260){ if (VarFuel < 4) {VarFuel++;
               Instantiate(fuelBonus, new Vector3(1300, 14, 0), Quaternion.Euler(0, 180, 0));}}
-                    // This window, 1570 to 1571, is shared with the next check.
-                    if (transform.position.x > 1570){ if (transform.position.x < 1571 && VarFuel < 5) {VarFuel++;
+                    // This point, 1570, is shared with the next check.
+                    if (transform.position.x > 1570){ if (VarFuel < 5) {VarFuel++;
               Instantiate(fuelBonus, new Vector3(1600, 30, 0), Quaternion.Euler(0, 180, 0));}}
                         // On the frame the previous check raises VarFuel to 5, this check also
                         // passes, so the pickups at 1600 and 1900 spawn together.
-                        if (transform.position.x > 1570){ if (transform.position.x < 1571 && VarFuel < 6) {VarFuel++;
+                        if (transform.position.x > 1570){ if (VarFuel < 6) {VarFuel++;
               Instantiate(fuelBonus, new Vector3(1900, 40, 0), Quaternion.Euler(0, 180, 0));}}
     }
 }

@@ -31,9 +31,9 @@ public static int VarFuel;
 	}
 	
 	void Update () {
-        // This first trigger, in the window from 40 to 41, places two rows at once: one at height
+        // This first trigger, at x 40, places two rows at once: one at height
         // 11 from x 75 and one at height 6 from x 100.
-        if (transform.position.x > 40){if (transform.position.x < 41 && total < 1){total++;
+        if (transform.position.x > 40){if (total < 1){total++;
         Instantiate(Coin5, new Vector3(75, 11, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin10, new Vector3(77, 11, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin25, new Vector3(79, 11, 0), Quaternion.Euler(0, 180, 0));
@@ -44,58 +44,57 @@ public static int VarFuel;
         Instantiate(Coin25, new Vector3(104, 6, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin50, new Vector3(106, 6, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin100, new Vector3(108, 6, 0), Quaternion.Euler(0, 180, 0));}}
-        if (transform.position.x > 190) { if (transform.position.x < 191 && total < 2) {total++;
+        if (transform.position.x > 190) { if (total < 2) {total++;
         Instantiate(Coin5, new Vector3(220, 0, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin10, new Vector3(222, 0, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin25, new Vector3(224, 0, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin50, new Vector3(226, 0, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin100, new Vector3(228, 0, 0), Quaternion.Euler(0, 180, 0));} }
-        if (transform.position.x > 280){ if (transform.position.x < 281 && total < 3) {total++;
+        if (transform.position.x > 280){ if (total < 3) {total++;
         Instantiate(Coin5, new Vector3(310, -2, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin10, new Vector3(312, -2, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin25, new Vector3(314, -2, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin50, new Vector3(316, -2, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin100, new Vector3(318, -2, 0), Quaternion.Euler(0, 180, 0));}}
-        if (transform.position.x > 480){ if (transform.position.x < 481 && total < 4) {total++;
+        if (transform.position.x > 480){ if (total < 4) {total++;
         Instantiate(Coin5, new Vector3(500, -3, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin10, new Vector3(502, -3, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin25, new Vector3(504, -3, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin50, new Vector3(506, -3, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin100, new Vector3(508, -3, 0), Quaternion.Euler(0, 180, 0));}}
-        // The coin window from 630 to 631 matches the second fuel window, but the two use separate
+        // The coin trigger at 630 matches the second fuel trigger, but the two use separate
         // counters, so both fire on the same frame.
-        if (transform.position.x > 630){ if (transform.position.x < 631 && total < 5) {total++;
+        if (transform.position.x > 630){ if (total < 5) {total++;
         Instantiate(Coin5, new Vector3(662, 4, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin10, new Vector3(664, 4, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin25, new Vector3(666, 4, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin50, new Vector3(668, 4, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin100, new Vector3(670, 4, 0), Quaternion.Euler(0, 180, 0));}}
-        if (transform.position.x > 750) { if (transform.position.x < 751 && total < 6) {total++;
+        if (transform.position.x > 750) { if (total < 6) {total++;
         Instantiate(Coin5, new Vector3(798, 2, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin10, new Vector3(800, 2, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin25, new Vector3(802, 2, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin50, new Vector3(804, 2, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin100, new Vector3(806, 2, 0), Quaternion.Euler(0, 180, 0));}}
-        if (transform.position.x > 900){ if (transform.position.x < 901 && total < 7) {total++;
+        if (transform.position.x > 900){ if (total < 7) {total++;
         Instantiate(Coin5, new Vector3(942, 2, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin10, new Vector3(944, 2, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin25, new Vector3(946, 2, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin50, new Vector3(948, 2, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin100, new Vector3(950, 2, 0), Quaternion.Euler(0, 180, 0));}}
-        if (transform.position.x > 1170) { if (transform.position.x < 1171 && total < 8) {total++;
+        if (transform.position.x > 1170) { if (total < 8) {total++;
         Instantiate(Coin5, new Vector3(1200, 16, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin10, new Vector3(1202, 16, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin25, new Vector3(1204, 16, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin50, new Vector3(1206, 16, 0), Quaternion.Euler(0, 180, 0));
         Instantiate(Coin100, new Vector3(1208, 16, 0), Quaternion.Euler(0, 180, 0));}}
 
-         // Fuel gating runs on VarFuel alone; if the player skips the window from 300 to 301,
-         // VarFuel stays at 0 and the later fuel pickups never spawn.
-         if (transform.position.x > 300){ if (transform.position.x < 301 && VarFuel < 1) {VarFuel++;
+         // Fuel gating runs on VarFuel alone.
+         if (transform.position.x > 300){ if (VarFuel < 1) {VarFuel++;
               Instantiate(fuelBonus, new Vector3(340, 4, 0), Quaternion.Euler(0, 180, 0));}}
-         if (transform.position.x > 630){ if (transform.position.x < 631 && VarFuel < 2) {VarFuel++;
+         if (transform.position.x > 630){ if (VarFuel < 2) {VarFuel++;
               Instantiate(fuelBonus, new Vector3(658, 5, 0), Quaternion.Euler(0, 180, 0));}}
-        if (transform.position.x > 950){ if (transform.position.x < 951 && VarFuel < 3) {VarFuel++;
+        if (transform.position.x > 950){ if (VarFuel < 3) {VarFuel++;
               Instantiate(fuelBonus, new Vector3(990, 20, 0), Quaternion.Euler(0, 180, 0));}}
     }
 }

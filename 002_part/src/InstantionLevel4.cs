@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Spawns coin rows and fuel refills ahead of the object this is attached to, based only on its x
-/// position. Each group has a one-unit trigger window and a counter limit.
+/// position. Each group has a trigger x and a counter limit.
 /// </summary>
 public class InstantionLevel4 : MonoBehaviour {
 
@@ -31,13 +31,10 @@ public class InstantionLevel4 : MonoBehaviour {
 	
 	void Update () {
 		
-		// The group fires only while x is strictly between 130 and 131. If the object moves more
-		// than one unit in a single frame, it can jump the window and this group never spawns.
+		// The group fires on the first frame with x past 130, even a frame that jumps well past it.
 		if(transform.position.x>130) {
-			// "total < 1" rather than "== 0" means a later group still fires even if an earlier
-			// one was missed. The missed group is simply lost. Each firing raises total by one, so
-			// a window revisited later cannot spawn again.
-			if(transform.position.x<131 && total < 1) {
+			// Each firing raises total by one, so a group cannot spawn again on later frames.
+			if(total < 1) {
 				
 				total++;
 				// The five values sit 2 units apart along x, from 160 to 168. They are turned 180
@@ -51,7 +48,7 @@ public class InstantionLevel4 : MonoBehaviour {
 		}
 
 		if(transform.position.x>240) {
-			if(transform.position.x<241 && total < 2) {
+			if(total < 2) {
 				
 				total++;
 				Instantiate(Coin5,new Vector3(274,4,0),Quaternion.Euler(0,180,0));
@@ -63,7 +60,7 @@ public class InstantionLevel4 : MonoBehaviour {
 		}
 
 		if(transform.position.x>420) {
-			if(transform.position.x<421 && total < 3) {
+			if(total < 3) {
 				
 				total++;
 				Instantiate(Coin5,new Vector3(454,4,0),Quaternion.Euler(0,180,0));
@@ -74,10 +71,10 @@ public class InstantionLevel4 : MonoBehaviour {
 			}			
 		}
 
-		// This window starts only 10 units after the one at 420. Its coins are placed 130 units
+		// This trigger is only 10 units after the one at 420. Its coins are placed 130 units
 		// ahead, at 560 to 568.
 		if(transform.position.x>430) {
-			if(transform.position.x<431 && total < 4) {
+			if(total < 4) {
 				
 				total++;
 				Instantiate(Coin5,new Vector3(560,4,0),Quaternion.Euler(0,180,0));
@@ -89,7 +86,7 @@ public class InstantionLevel4 : MonoBehaviour {
 		}
 
 		if(transform.position.x>630) {
-			if(transform.position.x<631 && total < 5) {
+			if(total < 5) {
 				
 				total++;
 				Instantiate(Coin5,new Vector3(662,4,0),Quaternion.Euler(0,180,0));
@@ -101,7 +98,7 @@ public class InstantionLevel4 : MonoBehaviour {
 		}
 
 		if(transform.position.x>750) {
-			if(transform.position.x<751 && total < 6) {
+			if(total < 6) {
 				
 				total++;
 				Instantiate(Coin5,new Vector3(790,12,0),Quaternion.Euler(0,180,0));
@@ -113,7 +110,7 @@ public class InstantionLevel4 : MonoBehaviour {
 		}
 
 		if(transform.position.x>900) {
-			if(transform.position.x<901 && total < 7) {
+			if(total < 7) {
 				
 				total++;
 				Instantiate(Coin5,new Vector3(944,6,0),Quaternion.Euler(0,180,0));
@@ -125,7 +122,7 @@ public class InstantionLevel4 : MonoBehaviour {
 		}
 
 		if(transform.position.x>1200) {
-			if(transform.position.x<1201 && total < 8) {
+			if(total < 8) {
 				
 				total++;
 				Instantiate(Coin5,new Vector3(1230,23,0),Quaternion.Euler(0,180,0));
@@ -137,10 +134,10 @@ public class InstantionLevel4 : MonoBehaviour {
 		}
 
 
-		// Fuel uses its own counter, VarFuel, so these windows can overlap the coin windows
+		// Fuel uses its own counter, VarFuel, so these triggers can share the coin triggers' points
 		// without interfering. At 630 both a coin row and a refill spawn in the same frame.
 		if(transform.position.x>270) {
-			if(transform.position.x<271 && VarFuel < 1) {
+			if(VarFuel < 1) {
 				
 				VarFuel++;
 				Instantiate(fuelBonus,new Vector3(300,7,0),Quaternion.Euler(0,180,0));						
@@ -148,7 +145,7 @@ public class InstantionLevel4 : MonoBehaviour {
 		}
 
 		if(transform.position.x>630) {
-			if(transform.position.x<631 && VarFuel < 2) {
+			if(VarFuel < 2) {
 				
 				VarFuel++;
 				Instantiate(fuelBonus,new Vector3(680,7,0),Quaternion.Euler(0,180,0));							
@@ -156,7 +153,7 @@ public class InstantionLevel4 : MonoBehaviour {
 		}
 
 		if(transform.position.x>930) {
-			if(transform.position.x<931 && VarFuel < 3) {
+			if(VarFuel < 3) {
 				
 				VarFuel++;
 				Instantiate(fuelBonus,new Vector3(990,9,0),Quaternion.Euler(0,180,0));							

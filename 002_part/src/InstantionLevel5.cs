@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Same scheme as InstantionLevel4: one-unit x windows ahead of the object, with static counters
+/// Same scheme as InstantionLevel4: x trigger points passed by the object, with static counters
 /// guarding each group.
 /// </summary>
 public class InstantionLevel5 : MonoBehaviour {
@@ -31,13 +31,10 @@ public class InstantionLevel5 : MonoBehaviour {
 	void Update () {
 		
 
-		// The window is 20 < x < 21. A frame step larger than one unit can skip it, and then this
-		// first group is never created.
+		// The trigger is x > 20; a frame step larger than one unit still fires it.
 		if(transform.position.x>20) {
-			// The "<" test lets later groups still fire after a skipped one, since total stays
-			// lower than their limit. For example, if this group is missed, total is 0 at x 380,
-			// which is still below 2.
-			if(transform.position.x<21 && total < 1) {
+			// Each firing raises total by one, so this group cannot fire again on later frames.
+			if(total < 1) {
 				
 				total++;
 				// The coins go 32 units ahead, at x 52 to 60, each 2 apart, rotated 180 degrees
@@ -51,7 +48,7 @@ public class InstantionLevel5 : MonoBehaviour {
 		}
 		
 		if(transform.position.x>380) {
-			if(transform.position.x<381 && total < 2) {
+			if(total < 2) {
 				
 				total++;
 				Instantiate(Coin5,new Vector3(408,22,0),Quaternion.Euler(0,180,0));
@@ -63,7 +60,7 @@ public class InstantionLevel5 : MonoBehaviour {
 		}
 		
 		if(transform.position.x>470) {
-			if(transform.position.x<471 && total < 3) {
+			if(total < 3) {
 				
 				total++;
 				Instantiate(Coin5,new Vector3(502,23,0),Quaternion.Euler(0,180,0));
@@ -75,7 +72,7 @@ public class InstantionLevel5 : MonoBehaviour {
 		}
 		
 		if(transform.position.x>610) {
-			if(transform.position.x<611 && total < 4) {
+			if(total < 4) {
 				
 				total++;
 				Instantiate(Coin5,new Vector3(640,4,0),Quaternion.Euler(0,180,0));
@@ -87,7 +84,7 @@ public class InstantionLevel5 : MonoBehaviour {
 		}
 		
 		if(transform.position.x>870) {
-			if(transform.position.x<871 && total < 5) {
+			if(total < 5) {
 				
 				total++;
 				Instantiate(Coin5,new Vector3(906,1,0),Quaternion.Euler(0,180,0));
@@ -99,7 +96,7 @@ public class InstantionLevel5 : MonoBehaviour {
 		}
 		
 		if(transform.position.x>1170) {
-			if(transform.position.x<1171 && total < 6) {
+			if(total < 6) {
 				
 				total++;
 				// A negative y is used here and at 1860. Each row's height is fixed per group,
@@ -113,7 +110,7 @@ public class InstantionLevel5 : MonoBehaviour {
 		}
 		
 		if(transform.position.x>1390) {
-			if(transform.position.x<1391 && total < 7) {
+			if(total < 7) {
 				
 				total++;
 				Instantiate(Coin5,new Vector3(1420,7,0),Quaternion.Euler(0,180,0));
@@ -125,7 +122,7 @@ public class InstantionLevel5 : MonoBehaviour {
 		}
 		
 		if(transform.position.x>1600) {
-			if(transform.position.x<1601 && total < 8) {
+			if(total < 8) {
 				
 				total++;
 				Instantiate(Coin5,new Vector3(1630,49,0),Quaternion.Euler(0,180,0));
@@ -137,9 +134,9 @@ public class InstantionLevel5 : MonoBehaviour {
 		}
 		
 		// This is the ninth and last coin group in this level. After it fires, total equals 9, and
-		// no further coin window can pass.
+		// no further coin trigger can fire.
 		if(transform.position.x>1830) {
-			if(transform.position.x<1831 && total < 9) {
+			if(total < 9) {
 				
 				total++;
 				Instantiate(Coin5,new Vector3(1860,-13,0),Quaternion.Euler(0,180,0));
@@ -151,10 +148,10 @@ public class InstantionLevel5 : MonoBehaviour {
 		}
 		
 		
-		// The fuel windows are checked after all the coin windows within the same Update. Because
+		// The fuel triggers are checked after all the coin triggers within the same Update. Because
 		// their counter is separate, that order does not change what spawns.
 		if(transform.position.x>300) {
-			if(transform.position.x<301 && VarFuel < 1) {
+			if(VarFuel < 1) {
 				
 				VarFuel++;
 				Instantiate(fuelBonus,new Vector3(340,17,0),Quaternion.Euler(0,180,0));						
@@ -162,7 +159,7 @@ public class InstantionLevel5 : MonoBehaviour {
 		}
 		
 		if(transform.position.x>630) {
-			if(transform.position.x<631 && VarFuel < 2) {
+			if(VarFuel < 2) {
 				
 				VarFuel++;
 				Instantiate(fuelBonus,new Vector3(660,6,0),Quaternion.Euler(0,180,0));							
@@ -170,7 +167,7 @@ public class InstantionLevel5 : MonoBehaviour {
 		}
 		
 		if(transform.position.x>930) {
-			if(transform.position.x<931 && VarFuel < 3) {
+			if(VarFuel < 3) {
 				
 				VarFuel++;
 				Instantiate(fuelBonus,new Vector3(970,0,0),Quaternion.Euler(0,180,0));							
@@ -178,7 +175,7 @@ public class InstantionLevel5 : MonoBehaviour {
 		}
 		
 		if(transform.position.x>1260) {
-			if(transform.position.x<1261 && VarFuel < 4) {
+			if(VarFuel < 4) {
 				
 				VarFuel++;
 				Instantiate(fuelBonus,new Vector3(1300,24,0),Quaternion.Euler(0,180,0));							
@@ -188,17 +185,17 @@ public class InstantionLevel5 : MonoBehaviour {
 		if(transform.position.x>1570) {
 			// This refill lands at x 1600, the same point as the coin trigger at 1600. Because it
 			// spawns when x is just past 1570, it is already in place before that trigger.
-			if(transform.position.x<1571 && VarFuel < 5) {
+			if(VarFuel < 5) {
 				
 				VarFuel++;
 				Instantiate(fuelBonus,new Vector3(1600,46,0),Quaternion.Euler(0,180,0));							
 			}			
 		}
 		
-		// This is the last of six refills. Once VarFuel is 6, none of the fuel windows can fire
+		// This is the last of six refills. Once VarFuel is 6, none of the fuel triggers can fire
 		// again until Start resets it.
 		if(transform.position.x>1800) {
-			if(transform.position.x<1801 && VarFuel < 6) {
+			if(VarFuel < 6) {
 				
 				VarFuel++;
 				Instantiate(fuelBonus,new Vector3(1830,7,0),Quaternion.Euler(0,180,0));							

@@ -1,7 +1,7 @@
 using UnityEngine;
 /// <summary>
 /// Spawns coin rows and fuel pickups ahead of this object as its x position passes fixed trigger
-/// points; each trigger is a one unit wide window, for example 40 &lt; x &lt; 41.
+/// points; each trigger fires on the first frame with x past its point, for example x &gt; 40.
 /// </summary>
 public class InstantionLevel6 : MonoBehaviour {
 	public GameObject Coin5;
@@ -31,11 +31,11 @@ public class InstantionLevel6 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		// A frame that steps past the whole one unit window never fires it, and since each check
-		// needs the count below its rank, every later trigger of that kind is then skipped too.
+		// A frame that steps well past a point still fires it, and the triggers of a kind fire in
+		// their listed order.
 		if(transform.position.x>40){
-			// total<1 stops the same row being spawned again on later frames inside the window.
-			if(transform.position.x<41 && total<1){
+			// total<1 stops the same row being spawned again on later frames.
+			if(total<1){
 				total++;
 				// Each row starts about 28 units past its trigger x, here 68 against 40, so it
 				// appears ahead of the vehicle.
@@ -49,7 +49,7 @@ public class InstantionLevel6 : MonoBehaviour {
 		
 		
 		if(transform.position.x>200){
-			if(transform.position.x<201 && total<2){
+			if(total<2){
 				total++;
 				Instantiate(Coin5, new Vector3(228,23,0),Quaternion.Euler (0, 180, 0));
 				Instantiate(Coin10, new Vector3(230,23,0),Quaternion.Euler (0, 180, 0));
@@ -61,7 +61,7 @@ public class InstantionLevel6 : MonoBehaviour {
 		
 		
 		if(transform.position.x>280){
-			if(transform.position.x<281 && total<3){
+			if(total<3){
 				total++;
 				Instantiate(Coin5, new Vector3(312,18,0),Quaternion.Euler (0, 180, 0));
 				Instantiate(Coin10, new Vector3(314,18,0),Quaternion.Euler (0, 180, 0));
@@ -74,7 +74,7 @@ public class InstantionLevel6 : MonoBehaviour {
 		
 		// Double row: ten coins 2 units apart, x 520 to 538.
 		if(transform.position.x>490){
-			if(transform.position.x<491 && total<4){
+			if(total<4){
 				total++;
 				Instantiate(Coin5, new Vector3(520,16,0),Quaternion.Euler (0, 180, 0));
 				Instantiate(Coin10, new Vector3(522,16,0),Quaternion.Euler (0, 180, 0));
@@ -91,7 +91,7 @@ public class InstantionLevel6 : MonoBehaviour {
 		
 		
 		if(transform.position.x>630){
-			if(transform.position.x<631 && total<5){
+			if(total<5){
 				total++;
 				Instantiate(Coin5, new Vector3(662,3,0),Quaternion.Euler (0, 180, 0));
 				Instantiate(Coin10, new Vector3(664,3,0),Quaternion.Euler (0, 180, 0));
@@ -108,7 +108,7 @@ public class InstantionLevel6 : MonoBehaviour {
 		
 		
 		if(transform.position.x>800){
-			if(transform.position.x<801 && total<6){
+			if(total<6){
 				total++;
 				Instantiate(Coin5, new Vector3(824,14,0),Quaternion.Euler (0, 180, 0));
 				Instantiate(Coin10, new Vector3(826,14,0),Quaternion.Euler (0, 180, 0));
@@ -120,7 +120,7 @@ public class InstantionLevel6 : MonoBehaviour {
 		
 		
 		if(transform.position.x>910){
-			if(transform.position.x<911 && total<7){
+			if(total<7){
 				total++;
 				Instantiate(Coin5, new Vector3(940,14,0),Quaternion.Euler (0, 180, 0));
 				Instantiate(Coin10, new Vector3(942,14,0),Quaternion.Euler (0, 180, 0));
@@ -132,7 +132,7 @@ public class InstantionLevel6 : MonoBehaviour {
 		
 		
 		if(transform.position.x>1160){
-			if(transform.position.x<1161 && total<8){
+			if(total<8){
 				total++;
 				Instantiate(Coin5, new Vector3(1190,8,0),Quaternion.Euler (0, 180, 0));
 				Instantiate(Coin10, new Vector3(1192,8,0),Quaternion.Euler (0, 180, 0));
@@ -146,7 +146,7 @@ public class InstantionLevel6 : MonoBehaviour {
 		// Fuel triggers are checked after all coin triggers, but both kinds can fire in the same
 		// frame since they use separate counters.
 		if(transform.position.x>300){
-			if(transform.position.x<301 && VarFuel<1){
+			if(VarFuel<1){
 				VarFuel++;
 				// This pickup is placed 65 units past its trigger, further ahead than the coin
 				// rows.
@@ -156,7 +156,7 @@ public class InstantionLevel6 : MonoBehaviour {
 		
 		
 		if(transform.position.x>600){
-			if(transform.position.x<601 && VarFuel<2){
+			if(VarFuel<2){
 				VarFuel++;
 				Instantiate(fuelBonus, new Vector3(630, 5,0), Quaternion.Euler (0, 180, 0));
 			}
@@ -164,7 +164,7 @@ public class InstantionLevel6 : MonoBehaviour {
 		
 		
 		if(transform.position.x>950){
-			if(transform.position.x<951 && VarFuel<3){
+			if(VarFuel<3){
 				VarFuel++;
 				Instantiate(fuelBonus, new Vector3(990, 6,0), Quaternion.Euler (0, 180, 0));
 			}

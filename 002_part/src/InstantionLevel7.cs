@@ -23,10 +23,10 @@ public class InstantionLevel7 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		// The window is 60 < x < 61; the ordering rule on total means triggers must stay listed by
+		// The trigger is x > 60; the ordering rule on total means triggers must stay listed by
 		// rising x with ranks 1, 2, 3 and so on.
 		if(transform.position.x>60) {
-			if(transform.position.x<61 && total<1){
+			if(total<1){
 				total++;
 				Instantiate(Coin5, new Vector3(88,8,0),Quaternion.Euler (0, 180, 0));
 				Instantiate(Coin10, new Vector3(90,8,0),Quaternion.Euler (0, 180, 0));
@@ -38,7 +38,7 @@ public class InstantionLevel7 : MonoBehaviour {
 
 		// Double row of ten coins, x 160 to 178 at height 3.
 		if(transform.position.x>130) {
-			if(transform.position.x<131 && total<2){
+			if(total<2){
 				total++;
 				Instantiate(Coin5, new Vector3(160,3,0),Quaternion.Euler (0, 180, 0));
 				Instantiate(Coin10, new Vector3(162,3,0),Quaternion.Euler (0, 180, 0));
@@ -57,7 +57,7 @@ public class InstantionLevel7 : MonoBehaviour {
 
 		
 		if(transform.position.x>280) {
-			if(transform.position.x<281 && total<3){
+			if(total<3){
 				total++;
 				Instantiate(Coin5, new Vector3(314,17,0),Quaternion.Euler (0, 180, 0));
 				Instantiate(Coin10, new Vector3(316,17,0),Quaternion.Euler (0, 180, 0));
@@ -71,7 +71,7 @@ public class InstantionLevel7 : MonoBehaviour {
 
 		// This row steps down in height from 8 to 5, unlike the flat rows.
 		if(transform.position.x>470) {
-			if(transform.position.x<471 && total<4){
+			if(total<4){
 				total++;
 				Instantiate(Coin5, new Vector3(500,8,0),Quaternion.Euler (0, 180, 0));
 				Instantiate(Coin10, new Vector3(502,7,0),Quaternion.Euler (0, 180, 0));
@@ -85,7 +85,7 @@ public class InstantionLevel7 : MonoBehaviour {
 
 
 		if(transform.position.x>630){
-			if(transform.position.x<631 && total<5){
+			if(total<5){
 				total++;
 				Instantiate(Coin5, new Vector3(662,3,0),Quaternion.Euler (0, 180, 0));
 				Instantiate(Coin10, new Vector3(664,3,0),Quaternion.Euler (0, 180, 0));
@@ -103,7 +103,7 @@ public class InstantionLevel7 : MonoBehaviour {
 		
 
 		if(transform.position.x>780){
-			if(transform.position.x<781 && total<6){
+			if(total<6){
 				total++;
 				Instantiate(Coin5, new Vector3(810,8,0),Quaternion.Euler (0, 180, 0));
 				Instantiate(Coin10, new Vector3(812,8,0),Quaternion.Euler (0, 180, 0));
@@ -116,7 +116,7 @@ public class InstantionLevel7 : MonoBehaviour {
 		
 
 		if(transform.position.x>890){
-			if(transform.position.x<891 && total<7){
+			if(total<7){
 				total++;
 				Instantiate(Coin5, new Vector3(924,4,0),Quaternion.Euler (0, 180, 0));
 				Instantiate(Coin10, new Vector3(926,4,0),Quaternion.Euler (0, 180, 0));
@@ -135,7 +135,7 @@ public class InstantionLevel7 : MonoBehaviour {
 		// Last coin trigger; total stays at 8 after it, so no coin trigger can fire again until
 		// Start runs.
 		if(transform.position.x>1120){
-			if(transform.position.x<1121 && total<8){
+			if(total<8){
 				total++;
 				Instantiate(Coin5, new Vector3(1150,4,0),Quaternion.Euler (0, 180, 0));
 				Instantiate(Coin10, new Vector3(1152,4,0),Quaternion.Euler (0, 180, 0));
@@ -147,10 +147,10 @@ public class InstantionLevel7 : MonoBehaviour {
 		
 		
 
-		// Fuel windows are 330, 670 and 1000, interleaved with the coin triggers but counted only
+		// Fuel triggers are at 330, 670 and 1000, interleaved with the coin triggers but counted only
 		// by VarFuel.
 		if(transform.position.x>330){
-			if(transform.position.x<331 && VarFuel<1){
+			if(VarFuel<1){
 				VarFuel++;
 				// Placed 30 units past the trigger, like the coin rows.
 				Instantiate(fuelBonus, new Vector3(360, 15,0), Quaternion.Euler (0, 180, 0));
@@ -160,7 +160,7 @@ public class InstantionLevel7 : MonoBehaviour {
 		
 
 		if(transform.position.x>670){
-			if(transform.position.x<671 && VarFuel<2){
+			if(VarFuel<2){
 				VarFuel++;
 				Instantiate(fuelBonus, new Vector3(700,5,0), Quaternion.Euler (0, 180, 0));
 			}
@@ -169,7 +169,7 @@ public class InstantionLevel7 : MonoBehaviour {
 		
 
 		if(transform.position.x>1000){
-			if(transform.position.x<1001 && VarFuel<3){
+			if(VarFuel<3){
 				VarFuel++;
 				Instantiate(fuelBonus, new Vector3(1030,14,0), Quaternion.Euler (0, 180, 0));
 			}
