@@ -37,11 +37,11 @@ bool ads;
 			{
 			// Scene index 9 gets 450 motor force and other scenes get 420. Force is 0 whenever h
 			// is 0.
-			left.force = (h == 0) ? 0 : 1 * 450;
+			left.force = (h == 0) ? 0 : 450;
 			}
 		else
 			{		
-			left.force = (h == 0) ? 0 : 1 * 420;
+			left.force = (h == 0) ? 0 : 420;
 			}
 	
 	left.freeSpin = true;	

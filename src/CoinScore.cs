@@ -35,7 +35,7 @@ public class CoinScore : MonoBehaviour {
 		}
 	
 		// Any tag containing "oin" plays the sound, so coin tags must keep that substring.
-		if(collider.gameObject.tag.ToString().Contains("oin"))
+		if(collider.gameObject.tag.Contains("oin"))
 		{
 			DAudio.audio.PlayOneShot(DAudio.audio.clip);
 			DAudio.audio.volume=1;

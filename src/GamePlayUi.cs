@@ -56,10 +56,10 @@ void Start ()
 	}
 
 		//onpress function calling
-		UIEventListener.Get(raceButton).onPress += new UIEventListener.BoolDelegate(MyOnPress);
+		UIEventListener.Get(raceButton).onPress += MyOnPress;
 		// Both buttons share MyOnPress, which tells them apart by GameObject name. Renaming "Brake
 		// Button" or "RaceButton" silently disables them.
-		UIEventListener.Get(brakeButton).onPress += new UIEventListener.BoolDelegate(MyOnPress);
+		UIEventListener.Get(brakeButton).onPress += MyOnPress;
 
 		//onclick function callling
 		UIEventListener.Get(PauseButton).onClick += MyClick;

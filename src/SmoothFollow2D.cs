@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Object = System.Object;
 
 [Serializable]
 public class SmoothFollow2D : MonoBehaviour
@@ -17,8 +16,8 @@ public class SmoothFollow2D : MonoBehaviour
 
     void Start()
     {
-        // -1 is SleepTimeout.NeverSleep, so the screen stays on.
-        Screen.sleepTimeout = -1;
+        // The screen stays on.
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
         thisTransform = transform;
         // A missing "Car" key reads as 0, so any value outside 1 to 5 keeps the target set in the
         // Inspector.

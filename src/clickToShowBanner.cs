@@ -5,7 +5,7 @@ public class clickToShowBanner : MonoBehaviour {
 	AdmobVNTIS mAdmob;
 	
 	void Start () {
-		// OnMouseDown needs a Collider here, and line 55 needs a GUIText component.
+		// OnMouseDown needs a Collider here, and OnMouseDown writes to a GUIText component.
 		mAdmob = (AdmobVNTIS) GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS");
 	}
 	
