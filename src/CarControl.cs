@@ -64,10 +64,10 @@ bool ads;
 	      rigidbody.AddRelativeTorque(0, 0, -h * 39000);
 		
 		
-		float b = Mathf.DeltaAngle(transform.eulerAngles.z, 0);
-        if (Mathf.Abs(b) > 190.0f)
+		float tilt = Mathf.DeltaAngle(transform.eulerAngles.z, 0);
+        if (Mathf.Abs(tilt) > 190.0f)
 			{
-		    rigidbody.AddTorque(0, 0, b*b*b, ForceMode.VelocityChange);
+		    rigidbody.AddTorque(0, 0, tilt*tilt*tilt, ForceMode.VelocityChange);
 			}
 		}
 	
